@@ -1,0 +1,43 @@
+using UnityEngine;
+using System.Collections;
+
+public class LoadingBplay : MonoBehaviour {
+
+    private AsyncOperation op;
+    private bool isOk = false;
+    private int mapID = 4;
+    // Use this for initialization
+    void Start() {
+        // Any other MyDefine.mapID keeps the default scene 4.
+        if (MyDefine.mapID == 1)
+        {
+            mapID = 4;
+        }
+        else if(MyDefine.mapID == 2)
+        {
+            mapID = 5;
+        }
+        op = Application.LoadLevelAsync(mapID);
+        // Holds the scene at 90% so isDone stays false until OnClick sets this true.
+        op.allowSceneActivation = false;
+        LoadGame();
+    }
+
+    void OnClick()
+    {
+        op.allowSceneActivation = true;
+    }
+
+    public void LoadGame()
+    {
+        StartCoroutine(StartLoading_3(mapID));
+    }
+
+    IEnumerator StartLoading_3(int scene)
+    {
+        while (!op.isDone)
+        {
+            yield return new WaitForEndOfFrame();
+        }
+    }
+}
