@@ -1,0 +1,4 @@
+public class MyDefine
+{
+    public static int mapID;
+}
