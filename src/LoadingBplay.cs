@@ -30,10 +30,10 @@ public class LoadingBplay : MonoBehaviour {
 
     public void LoadGame()
     {
-        StartCoroutine(StartLoading_3(mapID));
+        StartCoroutine(StartLoading(mapID));
     }
 
-    IEnumerator StartLoading_3(int scene)
+    IEnumerator StartLoading(int scene)
     {
         while (!op.isDone)
         {
