@@ -5,19 +5,19 @@ public class LoadingBplay : MonoBehaviour {
 
     private AsyncOperation op;
     private bool isOk = false;
-    private int mapID = 4;
+    private int sceneIndex = 4;
     // Use this for initialization
     void Start() {
         // Any other MyDefine.mapID keeps the default scene 4.
         if (MyDefine.mapID == 1)
         {
-            mapID = 4;
+            sceneIndex = 4;
         }
         else if(MyDefine.mapID == 2)
         {
-            mapID = 5;
+            sceneIndex = 5;
         }
-        op = Application.LoadLevelAsync(mapID);
+        op = Application.LoadLevelAsync(sceneIndex);
         // Holds the scene at 90% so isDone stays false until OnClick sets this true.
         op.allowSceneActivation = false;
         LoadGame();
@@ -30,7 +30,7 @@ public class LoadingBplay : MonoBehaviour {
 
     public void LoadGame()
     {
-        StartCoroutine(StartLoading(mapID));
+        StartCoroutine(StartLoading(sceneIndex));
     }
 
     IEnumerator StartLoading(int scene)
