@@ -19,7 +19,6 @@ public static class Program
 
     public static LoadingProgress OpenLoadingScene()
     {
-        // The last scene's objects go.
         GameObject.all.Clear();
         GameObject bar = new("Bar");
         bar.AddComponent<UISlider>();
